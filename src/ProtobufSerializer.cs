@@ -68,9 +68,9 @@ namespace com.lorvotra
     /// </summary>
     private static void Write(global::ZZX_Code.tZZXCodeAward value, global::ProtoBuf.ProtoWriter writer)
     {
-      if (((object)value).GetType() != typeof(global::ZZX_Code.tZZXCodeAward))
+      if (value.GetType() != typeof(global::ZZX_Code.tZZXCodeAward))
       {
-        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ZZX_Code.tZZXCodeAward), ((object)value).GetType());
+        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ZZX_Code.tZZXCodeAward), value.GetType());
       }
       // ret is always written, even when Ok, so a reader always sees field 1.
       global::ZZX_Code.ErrorType ret = value.ret;
@@ -108,7 +108,7 @@ namespace com.lorvotra
           }
           finally
           {
-            ((global::System.IDisposable)enumerator).Dispose();
+            enumerator.Dispose();
           }
         }
       }
@@ -130,7 +130,7 @@ namespace com.lorvotra
           }
           finally
           {
-            ((global::System.IDisposable)enumerator).Dispose();
+            enumerator.Dispose();
           }
         }
       }
@@ -152,7 +152,7 @@ namespace com.lorvotra
           }
           finally
           {
-            ((global::System.IDisposable)enumerator).Dispose();
+            enumerator.Dispose();
           }
         }
       }
@@ -347,9 +347,9 @@ namespace com.lorvotra
     }
     private static void Write(global::ZZX_Rank.tZZXFightInfo value, global::ProtoBuf.ProtoWriter writer)
     {
-      if (((object)value).GetType() != typeof(global::ZZX_Rank.tZZXFightInfo))
+      if (value.GetType() != typeof(global::ZZX_Rank.tZZXFightInfo))
       {
-        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ZZX_Rank.tZZXFightInfo), ((object)value).GetType());
+        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ZZX_Rank.tZZXFightInfo), value.GetType());
       }
       uint portId = value.portId;
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
@@ -382,7 +382,7 @@ namespace com.lorvotra
           }
           finally
           {
-            ((global::System.IDisposable)enumerator).Dispose();
+            enumerator.Dispose();
           }
         }
       }
@@ -494,9 +494,9 @@ namespace com.lorvotra
     /// </summary>
     private static void Write(global::ZZX_Rank.tZZXFightInfos value, global::ProtoBuf.ProtoWriter writer)
     {
-      if (((object)value).GetType() != typeof(global::ZZX_Rank.tZZXFightInfos))
+      if (value.GetType() != typeof(global::ZZX_Rank.tZZXFightInfos))
       {
-        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ZZX_Rank.tZZXFightInfos), ((object)value).GetType());
+        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ZZX_Rank.tZZXFightInfos), value.GetType());
       }
 
       {
@@ -518,7 +518,7 @@ namespace com.lorvotra
           }
           finally
           {
-            ((global::System.IDisposable)enumerator).Dispose();
+            enumerator.Dispose();
           }
         }
       }
@@ -645,9 +645,9 @@ namespace com.lorvotra
     /// </summary>
     private static void Write(global::ZZX_Rank.tZZXPvpInfo value, global::ProtoBuf.ProtoWriter writer)
     {
-      if (((object)value).GetType() != typeof(global::ZZX_Rank.tZZXPvpInfo))
+      if (value.GetType() != typeof(global::ZZX_Rank.tZZXPvpInfo))
       {
-        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ZZX_Rank.tZZXPvpInfo), ((object)value).GetType());
+        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ZZX_Rank.tZZXPvpInfo), value.GetType());
       }
       uint portId = value.portId;
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
@@ -679,7 +679,7 @@ namespace com.lorvotra
           }
           finally
           {
-            ((global::System.IDisposable)enumerator).Dispose();
+            enumerator.Dispose();
           }
         }
       }
@@ -788,9 +788,9 @@ namespace com.lorvotra
     /// </summary>
     private static void Write(global::ZZX_Rank.tZZXPvpInfos value, global::ProtoBuf.ProtoWriter writer)
     {
-      if (((object)value).GetType() != typeof(global::ZZX_Rank.tZZXPvpInfos))
+      if (value.GetType() != typeof(global::ZZX_Rank.tZZXPvpInfos))
       {
-        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ZZX_Rank.tZZXPvpInfos), ((object)value).GetType());
+        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ZZX_Rank.tZZXPvpInfos), value.GetType());
       }
 
       {
@@ -812,7 +812,7 @@ namespace com.lorvotra
           }
           finally
           {
-            ((global::System.IDisposable)enumerator).Dispose();
+            enumerator.Dispose();
           }
         }
       }
