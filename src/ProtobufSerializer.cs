@@ -405,8 +405,7 @@ namespace com.lorvotra
             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
             value = created;
           }
-          uint num = reader.ReadUInt32();
-          value.portId = num;
+          value.portId = reader.ReadUInt32();
         }
         else if (fieldNumber == 2)
         {
@@ -416,8 +415,7 @@ namespace com.lorvotra
             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
             value = created;
           }
-          uint num = reader.ReadUInt32();
-          value.fight = num;
+          value.fight = reader.ReadUInt32();
         }
         else if (fieldNumber == 3)
         {
@@ -567,13 +565,12 @@ namespace com.lorvotra
 
           do
           {
-            global::System.Collections.Generic.List<global::ZZX_Rank.tZZXFightInfo> target = items;
             // StartSubItem and EndSubItem must bracket the nested Read so the inner loop stops at
             // the sub-message's length instead of consuming the outer fields.
             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
             global::ZZX_Rank.tZZXFightInfo item = global::com.lorvotra.ProtobufSerializer.Read((global::ZZX_Rank.tZZXFightInfo)null, reader);
             global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
-            target.Add(item);
+            items.Add(item);
           }
           while (reader.TryReadFieldHeader(field));
         }
@@ -585,8 +582,7 @@ namespace com.lorvotra
             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
             value = created;
           }
-          uint num = reader.ReadUInt32();
-          value.rank = num;
+          value.rank = reader.ReadUInt32();
         }
         else if (fieldNumber == 3)
         {
@@ -596,8 +592,7 @@ namespace com.lorvotra
             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
             value = created;
           }
-          uint num = reader.ReadUInt32();
-          value.rankTime = num;
+          value.rankTime = reader.ReadUInt32();
         }
         else if (fieldNumber == 4)
         {
@@ -607,8 +602,7 @@ namespace com.lorvotra
             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
             value = created;
           }
-          bool flag = reader.ReadBoolean();
-          value.refreshed = flag;
+          value.refreshed = reader.ReadBoolean();
         }
         else if (fieldNumber == 5)
         {
@@ -618,8 +612,7 @@ namespace com.lorvotra
             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
             value = created;
           }
-          uint num = reader.ReadUInt32();
-          value.receTime = num;
+          value.receTime = reader.ReadUInt32();
         }
         else
         {
@@ -702,8 +695,7 @@ namespace com.lorvotra
             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
             value = created;
           }
-          uint num = reader.ReadUInt32();
-          value.portId = num;
+          value.portId = reader.ReadUInt32();
         }
         else if (fieldNumber == 2)
         {
@@ -713,8 +705,7 @@ namespace com.lorvotra
             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
             value = created;
           }
-          uint num = reader.ReadUInt32();
-          value.cups = num;
+          value.cups = reader.ReadUInt32();
         }
         else if (fieldNumber == 3)
         {
@@ -859,11 +850,10 @@ namespace com.lorvotra
 
           do
           {
-            global::System.Collections.Generic.List<global::ZZX_Rank.tZZXPvpInfo> target = items;
             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
             global::ZZX_Rank.tZZXPvpInfo item = global::com.lorvotra.ProtobufSerializer.Read((global::ZZX_Rank.tZZXPvpInfo)null, reader);
             global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
-            target.Add(item);
+            items.Add(item);
           }
           while (reader.TryReadFieldHeader(field));
         }
@@ -875,8 +865,7 @@ namespace com.lorvotra
             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
             value = created;
           }
-          uint num = reader.ReadUInt32();
-          value.rank = num;
+          value.rank = reader.ReadUInt32();
         }
         else if (fieldNumber == 3)
         {
@@ -886,8 +875,7 @@ namespace com.lorvotra
             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
             value = created;
           }
-          uint num = reader.ReadUInt32();
-          value.rankTime = num;
+          value.rankTime = reader.ReadUInt32();
         }
         else if (fieldNumber == 4)
         {
@@ -897,8 +885,7 @@ namespace com.lorvotra
             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
             value = created;
           }
-          bool flag = reader.ReadBoolean();
-          value.refreshed = flag;
+          value.refreshed = reader.ReadBoolean();
         }
         else if (fieldNumber == 5)
         {
@@ -908,8 +895,7 @@ namespace com.lorvotra
             global::ProtoBuf.ProtoReader.NoteObject(created, reader);
             value = created;
           }
-          uint num = reader.ReadUInt32();
-          value.receTime = num;
+          value.receTime = reader.ReadUInt32();
         }
         else
         {
