@@ -351,12 +351,10 @@ namespace com.lorvotra
       {
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ZZX_Rank.tZZXFightInfo), value.GetType());
       }
-      uint portId = value.portId;
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-      global::ProtoBuf.ProtoWriter.WriteUInt32(portId, writer);
-      uint fight = value.fight;
+      global::ProtoBuf.ProtoWriter.WriteUInt32(value.portId, writer);
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-      global::ProtoBuf.ProtoWriter.WriteUInt32(fight, writer);
+      global::ProtoBuf.ProtoWriter.WriteUInt32(value.fight, writer);
       // A null nickname omits field 3; an empty array still writes a zero-length field.
       byte[] nickname = value.nickname;
       if (nickname != null)
@@ -522,18 +520,14 @@ namespace com.lorvotra
       }
       // rank, rankTime, refreshed and receTime are always written, including zero and false, so
       // the reader cannot tell an explicit zero from a default.
-      uint rank = value.rank;
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-      global::ProtoBuf.ProtoWriter.WriteUInt32(rank, writer);
-      uint rankTime = value.rankTime;
+      global::ProtoBuf.ProtoWriter.WriteUInt32(value.rank, writer);
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-      global::ProtoBuf.ProtoWriter.WriteUInt32(rankTime, writer);
-      bool refreshed = value.refreshed;
+      global::ProtoBuf.ProtoWriter.WriteUInt32(value.rankTime, writer);
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
-      global::ProtoBuf.ProtoWriter.WriteBoolean(refreshed, writer);
-      uint receTime = value.receTime;
+      global::ProtoBuf.ProtoWriter.WriteBoolean(value.refreshed, writer);
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
-      global::ProtoBuf.ProtoWriter.WriteUInt32(receTime, writer);
+      global::ProtoBuf.ProtoWriter.WriteUInt32(value.receTime, writer);
       global::ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
     }
     private static global::ZZX_Rank.tZZXFightInfos Read(global::ZZX_Rank.tZZXFightInfos value, global::ProtoBuf.ProtoReader reader)
@@ -642,12 +636,10 @@ namespace com.lorvotra
       {
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ZZX_Rank.tZZXPvpInfo), value.GetType());
       }
-      uint portId = value.portId;
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-      global::ProtoBuf.ProtoWriter.WriteUInt32(portId, writer);
-      uint cups = value.cups;
+      global::ProtoBuf.ProtoWriter.WriteUInt32(value.portId, writer);
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-      global::ProtoBuf.ProtoWriter.WriteUInt32(cups, writer);
+      global::ProtoBuf.ProtoWriter.WriteUInt32(value.cups, writer);
       byte[] nickname = value.nickname;
       if (nickname != null)
       {
@@ -807,18 +799,14 @@ namespace com.lorvotra
           }
         }
       }
-      uint rank = value.rank;
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-      global::ProtoBuf.ProtoWriter.WriteUInt32(rank, writer);
-      uint rankTime = value.rankTime;
+      global::ProtoBuf.ProtoWriter.WriteUInt32(value.rank, writer);
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-      global::ProtoBuf.ProtoWriter.WriteUInt32(rankTime, writer);
-      bool refreshed = value.refreshed;
+      global::ProtoBuf.ProtoWriter.WriteUInt32(value.rankTime, writer);
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
-      global::ProtoBuf.ProtoWriter.WriteBoolean(refreshed, writer);
-      uint receTime = value.receTime;
+      global::ProtoBuf.ProtoWriter.WriteBoolean(value.refreshed, writer);
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
-      global::ProtoBuf.ProtoWriter.WriteUInt32(receTime, writer);
+      global::ProtoBuf.ProtoWriter.WriteUInt32(value.receTime, writer);
       global::ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
     }
     /// <summary>
