@@ -25,8 +25,6 @@ namespace ProtobufSerializer.Tests
     {
     }
 
-    // One round trip a job.
-
     [global::Xunit.Fact]
     public void ErrorTypeIsWrittenAsFieldOneAndReadBack()
     {
@@ -133,8 +131,6 @@ namespace ProtobufSerializer.Tests
 
       global::Xunit.Assert.IsType<global::ZZX_Code.tZZXCodeAward>(Read(new byte[0], typeof(global::ZZX_Code.tZZXCodeAward)));
     }
-
-    // The rules the jobs rest on.
 
     [global::Xunit.Fact]
     public void UnlistedErrorTypeIsRefusedOnWrite()
